@@ -1,0 +1,24 @@
+using UnityEngine;
+
+public class Soun_ventilator_level15_script : MonoBehaviour {
+	
+	/// <summary>
+	/// This is assigned in the inspector, and Update dereferences it every frame.
+	/// </summary>
+	public AudioSource music3;
+	
+	void Awake()
+	{
+	}
+
+	void Update ()
+	{
+		
+		if(Music_script.OnOff == false)	// Activa y desactiva el sonido
+		{
+			music3.enabled = !music3.enabled;
+		}
+	}
+	
+	
+}
