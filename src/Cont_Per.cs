@@ -36,10 +36,10 @@ public class Cont_Per : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Horizontal input is cleared every physics step, so it moves only while a key is held.
+	/// Horizontal input is cleared after every physics step's move, so it moves only while a key or an
+	/// on-screen button is held.
 	/// </summary>
 	void FixedUpdate () {
-		MovimientoHorizontal = 0 ;
 		// Each linecast hits only colliders on the Ground layer, via the bit mask built from its
 		// index.
 		grounded = Physics.Linecast(transform.position, groundCheck.position, 1 << LayerMask.NameToLayer("Ground"));
@@ -63,6 +63,7 @@ public class Cont_Per : MonoBehaviour {
 		}
 		
 		UpdateMovement();
+		MovimientoHorizontal = 0 ;
 	}
 	
 	void UpdateMovement () {
@@ -111,8 +112,8 @@ public class Cont_Per : MonoBehaviour {
 				rigidbody.AddForce(Vector3.up * Salto);
 			}
 		}
-		// RepeatButton is true while held, giving a slower 0.2 input, but FixedUpdate clears it
-		// before it is used.
+		// RepeatButton is true while held, giving a slower 0.2 input that the next FixedUpdate
+		// moves by.
 		if(GUI.RepeatButton(new Rect(Screen.width/2+70,Screen.height-50,100*relacion_ancho,100*relacion_alto), "",BotonDerecha)){
 			MovimientoHorizontal = 0.2f;
 		}

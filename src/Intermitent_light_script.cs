@@ -14,9 +14,8 @@ public class Intermitent_light_script : MonoBehaviour {
 	void Update () {
 			TiempoCarga += Time.deltaTime;
 			Debug.Log (TiempoCarga);
-			// An exact float modulo result of 0 almost never happens, so the light stays on nearly
-			// every frame.
-			if(TiempoCarga % 2 == 0 ){intermitente.enabled=false;}
-				if(TiempoCarga % 2 != 0 ){intermitente.enabled=true;}
+			// Whole seconds count: the light is off in even seconds and on in odd ones.
+			if((int)TiempoCarga % 2 == 0 ){intermitente.enabled=false;}
+				if((int)TiempoCarga % 2 != 0 ){intermitente.enabled=true;}
 	}
 }
