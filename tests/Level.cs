@@ -67,6 +67,15 @@ public abstract class Level
 		return robot;
 	}
 
+	/// <summary>Eolo (tag Player) with MovAcelerometro and its Animator.</summary>
+	protected static MovAcelerometro Eolo()
+	{
+		GameObject eolo = Obj("Player", size: 1);
+		MovAcelerometro flight = eolo.AddComponent<MovAcelerometro>();
+		flight.eolo_controler = eolo.AddComponent<Animator>();
+		return flight;
+	}
+
 	protected static void Run(float seconds) => Engine.Run(seconds);
 	protected static void Step() => Engine.Step();
 	protected static void Click(float x, float y) { GUI.Click(x, y); Engine.Step(); }
