@@ -17,6 +17,7 @@ public abstract class Level
 		MovAcelerometro.boton = false;
 		Robot_movimiento.vision_ememiga = false;
 		Distraer_enemigo.distraer = false;
+		Enemy_attack.variable_maklag_atack = Script_enemy_level_06.variable_maklag_atack = false;
 	}
 
 	/// <summary>An object named after its tag, with a box collider of the given size when one is given.</summary>
