@@ -4,8 +4,6 @@ using Xunit;
 // Jobs 21 to 29: the Maklag creatures, the guard, the electric Maklag, the gravity trap and the fans.
 public class EnemyTests : Level
 {
-	static Vector3 At(GameObject o) => o.transform.position;
-
 	[Fact]
 	public void Maklag_roars_charges_once_G88_is_seen_and_its_attack_kills_G88()
 	{

@@ -77,6 +77,7 @@ public abstract class Level
 		return flight;
 	}
 
+	protected static Vector3 At(GameObject o) => o.transform.position;
 	protected static void Run(float seconds) => Engine.Run(seconds);
 	protected static void Step() => Engine.Step();
 	protected static void Click(float x, float y) { GUI.Click(x, y); Engine.Step(); }

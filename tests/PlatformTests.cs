@@ -4,8 +4,6 @@ using Xunit;
 // Jobs 13 to 20 and 34: bridges, platforms, the wind and the button's light.
 public class PlatformTests : Level
 {
-	static float Y(GameObject o) => o.transform.position.y;
-
 	[Fact]
 	public void Bridge_drops_after_the_button_and_lands_with_one_sound()
 	{
@@ -13,12 +11,12 @@ public class PlatformTests : Level
 		GameObject bridge = Obj();
 		bridge.AddComponent<Bajar_puente>().limite = -3;
 		Run(0.2f);
-		Near(0, Y(bridge));
+		Near(0, At(bridge).y);
 		MovAcelerometro.boton = true;
 		Run(0.2f);
-		Near(-1.44f, Y(bridge));
+		Near(-1.44f, At(bridge).y);
 		Run(1);
-		Assert.InRange(Y(bridge), -3.16f, -3);
+		Assert.InRange(At(bridge).y, -3.16f, -3);
 		Assert.Equal(1, Played("ostion"));
 	}
 
@@ -42,11 +40,11 @@ public class PlatformTests : Level
 		MovAcelerometro.boton = true;
 		Step();
 		Run(1.4f);
-		Assert.True(Y(floor) == 0 && crushed && drone.tag != "Trap");
+		Assert.True(At(floor).y == 0 && crushed && drone.tag != "Trap");
 		Run(0.2f);
-		Assert.True(Y(floor) < 0 && !crushed && drone.tag == "Trap");
+		Assert.True(At(floor).y < 0 && !crushed && drone.tag == "Trap");
 		Run(0.5f);
-		Assert.InRange(Y(floor), -3.24f, -3);
+		Assert.InRange(At(floor).y, -3.24f, -3);
 		Assert.Equal(1, Played("ostion"));
 		drone.transform.position = other.transform.position;
 		Step();
@@ -67,8 +65,8 @@ public class PlatformTests : Level
 		Step();
 		MovAcelerometro.boton = true;
 		Run(15);
-		Near(7.8f, Y(lift), 0.1f);
-		Near(9.5f, Y(g88), 0.1f);
+		Near(7.8f, At(lift).y, 0.1f);
+		Near(9.5f, At(g88).y, 0.1f);
 		Near(28.8f, g88.transform.position.x, 0.1f);
 		Pass_level_script.G88_end = false;
 		Obj("Obstacle", 28.8f, 9.5f, size: 1, trigger: true);
@@ -129,18 +127,18 @@ public class PlatformTests : Level
 		Step();
 		sensor.transform.position = new Vector3(40, 0, 0);
 		Run(1);
-		Assert.InRange(Y(platform), -2.1f, -2);
+		Assert.InRange(At(platform).y, -2.1f, -2);
 		Assert.True(seen.activar2 && !seen.activar1);
 		sensor.transform.position = new Vector3(50, 0, 0);
 		Run(1.5f);
-		Assert.InRange(Y(platform), 2, 2.1f);
+		Assert.InRange(At(platform).y, 2, 2.1f);
 		Assert.True(seen.activar1);
 		player.transform.position = new Vector3(100, 0, 0);
 		Run(0.1f);
 		Assert.True(zone.activar_2 && Plataforma_Obvalio.casos_plataforma1 == 0);
 		sensor.transform.position = new Vector3(40, 0, 0);
 		Run(0.5f);
-		Assert.InRange(Y(platform), 2, 2.1f);
+		Assert.InRange(At(platform).y, 2, 2.1f);
 	}
 
 	[Fact]
@@ -149,12 +147,12 @@ public class PlatformTests : Level
 		GameObject platform = Obj();
 		movplatform metal = platform.AddComponent<movplatform>();
 		Run(0.2f);
-		Near(0, Y(platform));
+		Near(0, At(platform).y);
 		metal.activar = true;
 		Run(0.2f);
-		Near(-1.8f, Y(platform));
+		Near(-1.8f, At(platform).y);
 		Run(1);
-		Assert.InRange(Y(platform), -4.8f, -4.6f);
+		Assert.InRange(At(platform).y, -4.8f, -4.6f);
 	}
 
 	[Fact]

@@ -15,7 +15,8 @@ namespace UnityEngine
 
 		internal bool Overlaps(Collider other)
 		{
-			for (int k = 0; k < 3; k++) if (Min[k] >= other.Max[k] || other.Min[k] >= Max[k]) return false;
+			Vector3 min = Min, max = Max, otherMin = other.Min, otherMax = other.Max;
+			for (int k = 0; k < 3; k++) if (min[k] >= otherMax[k] || otherMin[k] >= max[k]) return false;
 			return true;
 		}
 	}
