@@ -14,10 +14,7 @@ public class Soun_ventilator_level15_script : MonoBehaviour {
 	void Update ()
 	{
 		
-		if(Music_script.OnOff == false)	// Activa y desactiva el sonido
-		{
-			music3.enabled = !music3.enabled;
-		}
+		music3.enabled = Music_script.OnOff;	// Activa y desactiva el sonido
 	}
 	
 	

@@ -23,10 +23,7 @@ public class Sound_walk_script : MonoBehaviour
 	
 	void Update ()
 	{
-		if(Music_script.OnOff == false || bool_caminar2==false)
-		{
-			music2.enabled = !music2.enabled;
-		}
+		music2.enabled = Music_script.OnOff && bool_caminar2;
 
 		// bool_caminar sets only the volume, 0 or 1, and leaves enabled untouched.
 		if(bool_caminar == false)

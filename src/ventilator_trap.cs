@@ -111,7 +111,7 @@ public class Ventilator_trap : MonoBehaviour
 				limite = ventilatorcheck[0];
 				kk = origen[0];
 				dentro_campo = false;
-				num_ventildores++;
+				num_ventildores = 1;
 				break;
 			}
 

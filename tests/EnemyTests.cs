@@ -213,5 +213,14 @@ public class EnemyTests : Level
 		Run(1);
 		Assert.True(Ventilator_trap.zona_ememigo);
 		Near(100.95f, At(detector).x);
+		for (int i = 0; i < 4; i++)
+		{
+			maklag.transform.position = new Vector3(0, 0.3f, 0);
+			Step();
+			maklag.transform.position = new Vector3(0, 30, 0);
+			Step();
+		}
+		Run(0.2f);
+		Assert.Equal(30, At(maklag).y);
 	}
 }

@@ -64,17 +64,26 @@ public class MenuTests : Level
 		button.AddComponent<Sound_menu_script>();
 		AudioSource fan = button.AddComponent<AudioSource>();
 		button.AddComponent<Soun_ventilator_level15_script>().music3 = fan;
+		AudioSource walk = Walk().music2;
 		Step();
 		button.SendMessage("desactive_sound");
 		Music_script.bool_boton = true;
-		Step();
-		Assert.False(music.music.enabled || fan.enabled);
 		Run(0.1f);
-		Assert.Empty(AudioSource.played);
+		Assert.False(music.music.enabled || fan.enabled || walk.enabled);
+		Assert.Equal(new[] { "pisada" }, AudioSource.played);
 		button.SendMessage("active_sound");
 		Step();
-		Assert.True(music.music.enabled);
+		Assert.True(music.music.enabled && fan.enabled && walk.enabled);
 		Assert.Equal(1, Played("boton"));
+	}
+
+	static Sound_walk_script Walk()
+	{
+		GameObject g88 = Obj();
+		Sound_walk_script walk = g88.AddComponent<Sound_walk_script>();
+		walk.music2 = g88.AddComponent<AudioSource>();
+		walk.pisada_sound = new AudioClip { name = "pisada" };
+		return walk;
 	}
 
 	[Fact]
@@ -83,10 +92,7 @@ public class MenuTests : Level
 		Sounds();
 		Obj(size: 1).AddComponent<Sound_ventilator_script>();
 		GameObject button = Obj("Boton", x: 5, size: 1);
-		GameObject g88 = Obj();
-		Sound_walk_script walk = g88.AddComponent<Sound_walk_script>();
-		walk.music2 = g88.AddComponent<AudioSource>();
-		walk.pisada_sound = new AudioClip { name = "pisada" };
+		Sound_walk_script walk = Walk();
 		Step();
 		Music_script.bool_ostion = Music_script.bool_boton = Music_script.bool_plataforma = true;
 		Music_script.bool_rugido = Music_script.bool_explosion = Music_script.bool_lanzamiento = true;
