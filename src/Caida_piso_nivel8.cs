@@ -38,7 +38,7 @@ public class Caida_piso_nivel8 : MonoBehaviour
 			MovAcelerometro.boton = false;
 		}
 
-		if(cuenta == 2)
+		if(cuenta >= 2)
 		{
 			TiempoCarga -= Time.deltaTime;
 		}

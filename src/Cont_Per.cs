@@ -35,6 +35,13 @@ public class Cont_Per : MonoBehaviour {
 		BotonIzquierda = new GUIStyle(mainSkin.GetStyle("boton_izquierda"));
 	}
 	
+	// The jump key is read every frame, since a frame may have no physics step.
+	void Update () {
+		if(Input.GetKeyDown("w")){
+			jump = true;
+		}
+	}
+	
 	/// <summary>
 	/// Horizontal input is cleared after every physics step's move, so it moves only while a key or an
 	/// on-screen button is held.
@@ -48,9 +55,10 @@ public class Cont_Per : MonoBehaviour {
 		
 		//Teclado ordenador
 		
-		if(Input.GetKeyDown("w") && grounded){
+		if(jump && grounded){
 			rigidbody.AddForce(Vector3.up * Salto);
 		}
+		jump = false;
 		
 		
 		// A wall detected on that side blocks movement towards it; pressing both keys gives left,

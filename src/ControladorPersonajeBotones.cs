@@ -30,20 +30,27 @@ public class ControladorPersonajeBotones : MonoBehaviour {
 		BotonIzquierda = new GUIStyle(mainSkin.GetStyle("boton_izquierda"));
 	}
 	
+	// The jump key is read every frame, since a frame may have no physics step.
+	void Update () {
+		if(Input.GetKeyDown("w")){
+			jump = true;
+		}
+	}
+	
 	/// <summary>
 	/// Vertical motion comes only from the rigidbody jump force, never from MovimientoVertical.
 	/// </summary>
 	void FixedUpdate () {
-		MovimientoHorizontal = 0 ;
 		MovimientoVertical = 0;
 		grounded = Physics.Linecast(transform.position, groundCheck.position, 1 << LayerMask.NameToLayer("Ground"));
 		
 		
 		//Teclado ordenador
 		
-		if(Input.GetKeyDown("w") && grounded){
+		if(jump && grounded){
 			rigidbody.AddForce(Vector3.up * Salto);
 		}
+		jump = false;
 		
 		
 		if(Input.GetKey("d")){ //Derecha
@@ -54,6 +61,7 @@ public class ControladorPersonajeBotones : MonoBehaviour {
 		}
 		
 		UpdateMovement();
+		MovimientoHorizontal = 0 ;
 	}
 	
 	void UpdateMovement () {
@@ -98,22 +106,14 @@ public class ControladorPersonajeBotones : MonoBehaviour {
 				rigidbody.AddForce(Vector3.up * Salto);
 			}
 		}
-		// Held on-screen buttons give input 0.2, one fifth of the keyboard speed of 1.
+		// Held on-screen buttons give input 0.2, one fifth of the keyboard speed of 1, that the next
+		// FixedUpdate moves by.
 		if(GUI.RepeatButton(new Rect(Screen.width/2+70,Screen.height-50,100*relacion_ancho,100*relacion_alto), "",BotonDerecha)){
 			MovimientoHorizontal = 0.2f;
 		}
 		if(GUI.RepeatButton(new Rect(Screen.width/2-170,Screen.height-50,100*relacion_ancho,100*relacion_alto), "",BotonIzquierda)){
 			MovimientoHorizontal = -0.2f;
 		}
-		
-		// Movement is applied here too, and OnGUI can run several times per frame, so touch
-		// movement adds up per event.
-		movement = new Vector3 (MovimientoHorizontal, MovimientoVertical, 0);
-		
-		movement *= Time.deltaTime * moveSpeed;
-		
-		// MUEVE EL OBJETO
-		transform.position += movement;
 		
 		// Loads scene index 1, which Menu and End_script also load.
 		if(GUI.Button(new Rect(Screen.width-200,100,100*relacion_ancho,50*relacion_alto), "QUIT")){

@@ -36,6 +36,7 @@ void Awake () {
 	bool_rugido=false;
 	bool_ostion=false;
 	bool_ventilator=false;
+	bool_lanzamiento=false;
 }
 
 	void Start () {

@@ -47,8 +47,7 @@ public class Script_enemy_level_06 : MonoBehaviour {
 			}
 		//Si Maklag se acerca donde se encuentra el vigilante, entonces se activa la acción final de este (pera luego ser aspirado por el Aspirator_function())
 		if(other.gameObject.tag == "Comprovacion"){
-			// Stopping the speed also stops Aspirator_function later, since that step is scaled by
-			// mov_speed too.
+			// Stopping the speed stops the walk; Aspirator_function's lift is not scaled by it.
 			mov_speed=0;
 			Maklag_controler.SetBool("Maklag_attack", true);
 			variable_maklag_atack=true;
@@ -72,6 +71,6 @@ public class Script_enemy_level_06 : MonoBehaviour {
 		// fps it gives about 0.58 per frame.
 		fuerza_caida=35;
 		mov_puente = new Vector3(0,fuerza_caida ,0);
-		mov_puente *= Time.deltaTime*mov_speed;
+		mov_puente *= Time.deltaTime;
 		transform.position += mov_puente;	}
 }

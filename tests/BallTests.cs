@@ -20,6 +20,7 @@ public class BallTests : Level
 		Input.Release("d");
 		Near(3, ball.transform.position.x);
 		Press("w");
+		Step();
 		Near(4, body.velocity.y);
 		GUI.Hold(480, 1160);
 		Run(1);
@@ -83,7 +84,14 @@ public class BallTests : Level
 		ControladorPersonajeBotones control = ball.AddComponent<ControladorPersonajeBotones>();
 		control.mainSkin = new GUISkin();
 		control.groundCheck = Child(ball, 0, -1);
+		Input.Hold("d");
+		Run(1);
+		Input.Release("d");
+		GUI.Hold(480, 1160);
+		Run(1);
+		GUI.Release();
 		Step();
+		Near(1.2f, ball.transform.position.x, 0.02f);
 		Click(610, 110);
 		Assert.Equal(1, Application.loadedLevel);
 	}

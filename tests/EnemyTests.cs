@@ -72,6 +72,9 @@ public class EnemyTests : Level
 		Obj("Comprovacion", At(maklag).x, At(maklag).y, size: 1, trigger: true);
 		Step();
 		Assert.True(Script_enemy_level_06.variable_maklag_atack && animator.GetBool("Maklag_attack"));
+		float y = At(maklag).y;
+		Step();
+		Near(y + 0.7f, At(maklag).y);
 		Obj("Trap", At(maklag).x, At(maklag).y, size: 1);
 		Step();
 		Assert.True(!maklag);

@@ -39,6 +39,8 @@ public class PlatformTests : Level
 		Step();
 		MovAcelerometro.boton = true;
 		Step();
+		MovAcelerometro.boton = true;
+		Step();
 		Run(1.4f);
 		Assert.True(At(floor).y == 0 && crushed && drone.tag != "Trap");
 		Run(0.2f);
