@@ -26,7 +26,7 @@ public class Enemigo_detectar : MonoBehaviour {
 			visto = false;
 		}
 		if (visto && Ventilator_trap.zona_ememigo) {
-			Example();
+			UpdateDistance();
 			mov_speed = 10f;
 			// Speed is divided by distance, so it moves slower when far and faster when close.
 			transform.Translate (mov_speed / dist * Time.deltaTime, 0, 0);
@@ -36,7 +36,7 @@ public class Enemigo_detectar : MonoBehaviour {
 		}
 	}
 	
-	void Example (){
+	void UpdateDistance (){
 		// Without a target, dist keeps its last value.
 		if (other) {
      	dist = Vector3.Distance(other.position, transform.position);

@@ -17,7 +17,7 @@ grounded = Physics.Linecast(transform.position, GravityCheck.position, 1 << Laye
 
 void Update () {
 		if(dentro_campo==true){
-			Example();
+			UpdateDistance();
 			if(grounded==false){
 				mov_speed=40;
 				}
@@ -48,7 +48,7 @@ void OnTriggerExit (Collider other){
 		}}
 
 //lo expicado en el comentario anterior
-void Example(){
+void UpdateDistance(){
 		// If kk is unassigned, dist keeps its previous value, which starts at 0.
 		if (kk) dist = Vector3.Distance(kk.position, transform.position);
 		}

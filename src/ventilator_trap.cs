@@ -9,10 +9,10 @@ public class Ventilator_trap : MonoBehaviour
 	/// </summary>
 	public Transform[] origen = new Transform[3];
 	public Transform[] ventilatorcheck = new Transform[3];
-	private Transform limite;
-	private int num_ventildores = 1;
+	private Transform ventilatorcheck_actual;
+	private int num_ventiladores = 1;
 
-	private Transform kk;
+	private Transform origen_actual;
 	public static bool zona_ememigo;
 
 	private float dist;
@@ -21,21 +21,21 @@ public class Ventilator_trap : MonoBehaviour
 	// Use this for initialization
 	void Start ()
 	{
-		limite = ventilatorcheck[0];
-		kk = origen[0];
+		ventilatorcheck_actual = ventilatorcheck[0];
+		origen_actual = origen[0];
 	}
 	
 	// Update is called once per frame
 	void Update ()
 	{
 		// Only colliders on the Ground layer block the line to the current check point.
-		if(Physics.Linecast (transform.position, limite.position, 1 << LayerMask.NameToLayer("Ground")))
+		if(Physics.Linecast (transform.position, ventilatorcheck_actual.position, 1 << LayerMask.NameToLayer("Ground")))
 		{
 			if(dentro_campo)
 			{
 				// With ground between, it rises at 75/dist. For example, dist 5 gives 15 units/s,
 				// so it moves faster near the origin.
-				Example();
+				UpdateDistance();
 				mov_speed = 75;
 				transform.Translate(0,mov_speed/dist * Time.deltaTime,0);
 			}
@@ -47,12 +47,12 @@ public class Ventilator_trap : MonoBehaviour
 		}
 		
 		// Without ground between, it moves down at the same distance-scaled speed.
-		if(!Physics.Linecast (transform.position, limite.position, 1 << LayerMask.NameToLayer("Ground")))
+		if(!Physics.Linecast (transform.position, ventilatorcheck_actual.position, 1 << LayerMask.NameToLayer("Ground")))
 			
 		{
 			if(dentro_campo)
 			{
-				Example();
+				UpdateDistance();
 				mov_speed = -75;
 				transform.Translate(0,mov_speed/dist * Time.deltaTime,0);
 			}
@@ -91,27 +91,27 @@ public class Ventilator_trap : MonoBehaviour
 		{
 			// Each obstacle exit advances to the next check and origin pair, 1, 2, then back to 0,
 			// and clears dentro_campo.
-			switch (num_ventildores)
+			switch (num_ventiladores)
 			{
 			case 1:
-				limite = ventilatorcheck[1];
-				kk = origen[1];
+				ventilatorcheck_actual = ventilatorcheck[1];
+				origen_actual = origen[1];
 				dentro_campo = false;
-				num_ventildores++;
+				num_ventiladores++;
 				break;
 				
 			case 2 :
-				limite = ventilatorcheck[2];
-				kk = origen[2];
+				ventilatorcheck_actual = ventilatorcheck[2];
+				origen_actual = origen[2];
 				dentro_campo = false;
-				num_ventildores++;
+				num_ventiladores++;
 				break;
 				
 			case 3 :
-				limite = ventilatorcheck[0];
-				kk = origen[0];
+				ventilatorcheck_actual = ventilatorcheck[0];
+				origen_actual = origen[0];
 				dentro_campo = false;
-				num_ventildores = 1;
+				num_ventiladores = 1;
 				break;
 			}
 
@@ -119,12 +119,12 @@ public class Ventilator_trap : MonoBehaviour
 
 	}
 	
-	void Example() 
+	void UpdateDistance() 
 	{
-		// dist keeps its previous value when kk is missing.
-		if (kk)
+		// dist keeps its previous value when origen_actual is missing.
+		if (origen_actual)
 		{
-			dist = Vector3.Distance (kk.position, transform.position); 	// Here you determine the distance between the two gameObjects
+			dist = Vector3.Distance (origen_actual.position, transform.position); 	// Here you determine the distance between the two gameObjects
 		}
 	}
 }
