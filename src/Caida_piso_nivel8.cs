@@ -2,18 +2,18 @@ using UnityEngine;
 
 public class Caida_piso_nivel8 : MonoBehaviour 
 {
-	private Vector3 mov_puente;
+	private Vector3 movement;
 	private float fuerza_caida;
 	private int cuenta;
 	public float variable_fuerza = 3;
 	public float limite = -15;
-	private bool sonido2;
+	private bool sonido;
 	
 	private float mov_speed = 1.0f;
 	
 	private float TiempoCarga = 1.50f;
 
-	private bool comprovacion2 = true;
+	private bool comprovacion = true;
 
 	void Awake()
 	{
@@ -23,10 +23,10 @@ public class Caida_piso_nivel8 : MonoBehaviour
 	void Update()
 	{
 		// The landing sound is requested once, after the platform reaches limite.
-		if(sonido2 && comprovacion2)
+		if(sonido && comprovacion)
 		{
 			Music_script.bool_ostion=true;
-			comprovacion2 = false;
+			comprovacion = false;
 		}
 
 		UpdateMovement();
@@ -55,15 +55,15 @@ public class Caida_piso_nivel8 : MonoBehaviour
 		if (transform.position.y <= limite)
 		{
 			fuerza_caida = 0;
-			sonido2 = true;
+			sonido = true;
 		}
 	}
 
 	void UpdateMovement()
 	{
-		mov_puente = new Vector3(0,(variable_fuerza * fuerza_caida),0);
-		mov_puente *= Time.deltaTime * mov_speed;
-		transform.position += mov_puente;
+		movement = new Vector3(0,(variable_fuerza * fuerza_caida),0);
+		movement *= Time.deltaTime * mov_speed;
+		transform.position += movement;
 	}
 	
 

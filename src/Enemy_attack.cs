@@ -2,13 +2,13 @@ using UnityEngine;
 
 public class Enemy_attack : MonoBehaviour {
 	
-	private Vector3 mov_puente;
+	private Vector3 movement;
 	private float mov_speed = 2;
 	public static float variable_direccion;
 	public Animator Maklag_controler;
 	public static bool variable_maklag_atack;
 	public Transform enemy_groundcheck;
-	private float fuerza_caida = -5;
+	private float velocidad = -5;
 	private bool mover;
 	private int nivel;
 	
@@ -47,9 +47,9 @@ public class Enemy_attack : MonoBehaviour {
 	
 	void UpdateMovement () {
 		// Moves 5 times direction times mov_speed, 10 units per second by default.
-		mov_puente = new Vector3 (fuerza_caida * variable_direccion , 0,0);
-		mov_puente *= Time.deltaTime * mov_speed;
-		transform.position+= mov_puente;
+		movement = new Vector3 (velocidad * variable_direccion , 0,0);
+		movement *= Time.deltaTime * mov_speed;
+		transform.position+= movement;
 		}
 	
 	void OnTriggerEnter (Collider other){

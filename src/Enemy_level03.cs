@@ -6,10 +6,10 @@ using UnityEngine; using System.Collections;
 /// </summary>
 public class Enemy_level03 : MonoBehaviour {
 
-	private Vector3 mov_puente;
+	private Vector3 movement;
 	public Transform enemycheck;
 	private bool distraido;
-	private float fuerza_caida=-5;
+	private float velocidad=-5;
 	public Animator Maklag_controler;
 	public static bool variable_maklag_atack;
 	private float mov_speed =1;
@@ -39,11 +39,11 @@ public class Enemy_level03 : MonoBehaviour {
 		UpdateMovement ();}
 	}
 	void UpdateMovement(){
-		mov_puente = new Vector3(0,0,fuerza_caida);
-		// With fuerza_caida at -5 and mov_speed at 1, a 0.02 s frame moves it -0.1 on Z.
-		mov_puente *= Time.deltaTime*mov_speed;
+		movement = new Vector3(0,0,velocidad);
+		// With velocidad at -5 and mov_speed at 1, a 0.02 s frame moves it -0.1 on Z.
+		movement *= Time.deltaTime*mov_speed;
 		
-		transform.position += mov_puente;	
+		transform.position += movement;	
 	}
 	//Si MakLag entra en contacto con el trigger que hay delante del patrullero, este se volverá loco y comenzará a destruir el robot
 	void OnTriggerExit (Collider other){

@@ -6,7 +6,7 @@ using UnityEngine; using System.Collections;
 /// </summary>
 public class Plataforma_Obvalio : MonoBehaviour {
 
-private Vector3 mov_puente;
+private Vector3 movement;
 private float fuerza_caida;
 private float mov_speed = 1;
 //Depnendiendo de los límites dseados, la plataforma dejará de extenderse o recogerse.
@@ -63,9 +63,9 @@ public float limiteB=10;
 		}
 		void UpdateMovement(){
 			//Mediante está condición se regular la velocidad en Y que se expresa con DeltaTime multiplicado por mov_speed y fuerza_caida.
-			mov_puente = new Vector3(0,fuerza_caida,0);
-			mov_puente *= Time.deltaTime*mov_speed;
-			transform.position += mov_puente;
+			movement = new Vector3(0,fuerza_caida,0);
+			movement *= Time.deltaTime*mov_speed;
+			transform.position += movement;
 		}//end UpdateMovement
 
 

@@ -5,8 +5,8 @@ using UnityEngine; using System.Collections;
 /// the switch lifts it upward.
 /// </summary>
 public class Script_enemy_level_06 : MonoBehaviour {
-	private Vector3 mov_puente;
-	private float fuerza_caida = -5;
+	private Vector3 movement;
+	private float velocidad = -5;
 	private bool dentro;
 	public Animator Maklag_controler;
 	public static bool variable_maklag_atack;
@@ -35,10 +35,10 @@ public class Script_enemy_level_06 : MonoBehaviour {
 			UpdateMovement ();}
 	}
 	void UpdateMovement(){
-		mov_puente = new Vector3(fuerza_caida,0,0);
-		mov_puente *= Time.deltaTime*mov_speed;
+		movement = new Vector3(velocidad,0,0);
+		movement *= Time.deltaTime*mov_speed;
 		
-		transform.position += mov_puente;	
+		transform.position += movement;	
 	}
 	void OnTriggerEnter (Collider other){
 		//Mientras se encuentre dentro del ventilador, activará la condición "dentro". (necesario para activar la gravedad)
@@ -67,10 +67,10 @@ public class Script_enemy_level_06 : MonoBehaviour {
 	}
 	//La gravedad actuará llevando Maklag hacia el bote de metal donde se encuentra el ventilador final
 	void Aspirator_function(){
-		// This overwrites fuerza_caida for good, and the value 35 is then used as a Y step: at 60
+		// This overwrites velocidad for good, and the value 35 is then used as a Y step: at 60
 		// fps it gives about 0.58 per frame.
-		fuerza_caida=35;
-		mov_puente = new Vector3(0,fuerza_caida ,0);
-		mov_puente *= Time.deltaTime;
-		transform.position += mov_puente;	}
+		velocidad=35;
+		movement = new Vector3(0,velocidad ,0);
+		movement *= Time.deltaTime;
+		transform.position += movement;	}
 }

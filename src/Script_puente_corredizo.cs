@@ -10,8 +10,8 @@ public class Script_puente_corredizo : MonoBehaviour {
 	private float mov_speed = 1;
 	public float variable_fuerza=3;
 	public float limite = 18.90148f;
-	private bool sonido3;
-	private bool comprovacion3=true;
+	private bool sonido;
+	private bool comprovacion=true;
 
 	void Awake () {
 		Music_script.bool_rugido=true;
@@ -20,16 +20,16 @@ public class Script_puente_corredizo : MonoBehaviour {
 	
 	void Update () {
 		//Se activa el audio
-		if(sonido3==true && comprovacion3==true){
+		if(sonido==true && comprovacion==true){
 			Music_script.bool_plataforma=true;
-			comprovacion3=false;
+			comprovacion=false;
 			}
 		
 		//Se llama al método de movimiento
 		UpdateMovement ();
 		//En caso de que se pulse por presión el interruptor, la plataforma empezará a avanzar sobre el abismo, cuando la plataforma colisione se parará en dicho punto.
 		if(MovAcelerometro.boton==true && transform.position.x>=limite){
-				sonido3=true;
+				sonido=true;
 				fuerza_caida=-4;
 				} else {fuerza_caida=0;
 				// This clears the sound flag every frame the bridge is not moving, which can

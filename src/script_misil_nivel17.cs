@@ -3,7 +3,7 @@ using UnityEngine;
 public class script_misil_nivel17 : MonoBehaviour {
 
 	
-	private Vector3 mov_puente;
+	private Vector3 movement;
 	private float fuerza_caida;
 	public float variable_fuerza2 = 7;
 	public float limite2 = -13.9582f;
@@ -57,9 +57,9 @@ public class script_misil_nivel17 : MonoBehaviour {
 	
 	void UpdateMovement()
 	{
-		mov_puente = new Vector3(0,(variable_fuerza2 * fuerza_caida),0);
-		mov_puente *= Time.deltaTime * mov_speed;
-		transform.position += mov_puente;
+		movement = new Vector3(0,(variable_fuerza2 * fuerza_caida),0);
+		movement *= Time.deltaTime * mov_speed;
+		transform.position += movement;
 	}
 	
 }
