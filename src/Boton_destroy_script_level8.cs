@@ -17,7 +17,7 @@ public class Boton_destroy_script_level8 : MonoBehaviour {
 	{
 
 		// Any collision with a Player-tagged object removes this button immediately.
-		if(other.gameObject.tag == ("Player"))
+		if(other.gameObject.tag == "Player")
 		{
 			Destroy(gameObject);
 		}

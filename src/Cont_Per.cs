@@ -105,14 +105,14 @@ public class Cont_Per : MonoBehaviour {
 	void OnGUI () {
 		//Variables locales
 		float r_maxWidth = 1200f;
-		float r_maxHeigth = 800f;
+		float r_maxHeight = 800f;
 		int width = Screen.width;
 		int height = Screen.height;
 		
 		// Scales buttons from a 1200 by 800 reference, so a 600 by 400 screen gets half-size
 		// buttons.
-		float relacion_ancho = (float)(width/r_maxWidth); //640 o 480
-		float relacion_alto = (float)(height/r_maxHeigth);  //320 o 240
+		float relacion_ancho = width/r_maxWidth; //640 o 480
+		float relacion_alto = height/r_maxHeight;  //320 o 240
 		
 		//Crear boton (pos X, pos Y, tamaño ancho, tamaño alto
 		if(GUI.Button(new Rect(Screen.width/2-50,Screen.height-50,100*relacion_ancho,100*relacion_alto), "",BotonArriba)){

@@ -90,13 +90,13 @@ public class ControladorPersonajeBotones : MonoBehaviour {
 	void OnGUI () {
 		//Variables locales
 		float r_maxWidth = 1200f;
-		float r_maxHeigth = 800f;
+		float r_maxHeight = 800f;
 		int width = Screen.width;
 		int height = Screen.height;
 		
 		// Reference size is 1200 by 800; a 2400 by 1600 screen doubles button width and height.
-		float relacion_ancho = (float)(width/r_maxWidth); //640 o 480
-		float relacion_alto = (float)(height/r_maxHeigth);  //320 o 240
+		float relacion_ancho = width/r_maxWidth; //640 o 480
+		float relacion_alto = height/r_maxHeight;  //320 o 240
 		
 	
 		

@@ -28,14 +28,7 @@ public class End_script : MonoBehaviour {
 	}
 	
 	void OnGUI (){
-		//Variables locales
 		if(final){
-			float r_maxWidth = 800f;
-			float r_maxHeigth = 1200f;
-			int width = Screen.width;
-			int height = Screen.height;
-			float relacion_ancho = (float)(width/r_maxWidth); //640 o 480
-			float relacion_alto = (float)(height/r_maxHeigth);  //320 o 240
 			if(GUI.Button(new Rect(Screen.width/2-256,Screen.height/2-256,512,512), "",End)){
 				// Restores time before loading, since timeScale 0 would carry into the next scene.
 				Time.timeScale = 1;

@@ -27,13 +27,13 @@ public class Menu : MonoBehaviour {
 		
 		//Variables locales
 		float r_maxWidth = 1200f;
-		float r_maxHeigth = 800f;
+		float r_maxHeight = 800f;
 		int width = Screen.width;
 		int height = Screen.height;
 		
 		// With a 1200 wide reference, a 600 wide screen gives 0.5.
-		float relacion_ancho = (float)(width/r_maxWidth); //640 o 480
-		float relacion_alto = (float)(height/r_maxHeigth);  //320 o 240
+		float relacion_ancho = width/r_maxWidth; //640 o 480
+		float relacion_alto = height/r_maxHeight;  //320 o 240
 		
 		if(GUI.Button(new Rect(Screen.width/2-50,Screen.height/2-25,100*relacion_ancho,100*relacion_alto), "Play Again",BotonPlay)){  
 			Application.LoadLevel (1);

@@ -20,9 +20,8 @@ public class Movimiento_robotito : MonoBehaviour {
 	//Construye un GameObject el cual define como "Player", no hará falta definirlo en el inspector.
 	void Start () {
 
-		GameObject PlayerObj = GameObject.FindGameObjectWithTag("Player");
 		// This throws if there is no object tagged "Player" when Start runs.
-		target = PlayerObj.transform;
+		target = GameObject.FindGameObjectWithTag("Player").transform;
 	
 	}
 	// Update is called once per frame

@@ -23,7 +23,7 @@ public class Script_activar_misil : MonoBehaviour {
 	void OnCollisionEnter (Collision other)
 	{
 		// The Player destroys this only once the tag has been switched to Boton.
-		if(other.gameObject.tag == ("Player") && gameObject.tag == "Boton")
+		if(other.gameObject.tag == "Player" && gameObject.tag == "Boton")
 		{
 			Destroy(gameObject);
 

@@ -31,9 +31,8 @@ public class Script_lanzar_misil : MonoBehaviour
 	
 	void Start () {
 		
-		// A Player-tagged object must exist at Start, or go is null.
-		GameObject go = GameObject.FindGameObjectWithTag("Player");
-		target = go.transform;
+		// A Player-tagged object must exist at Start, or this throws.
+		target = GameObject.FindGameObjectWithTag("Player").transform;
 		
 	}
 	

@@ -16,7 +16,7 @@ public class Other_maklag_aplastado_nivel8 : MonoBehaviour
 	{
 		// Trap-tagged objects, such as the level 8 drone after the platform falls, remove this
 		// object.
-		if (other.gameObject.tag == ("Trap")) 
+		if (other.gameObject.tag == "Trap") 
 		{
 			Destroy(gameObject);
 			gameObject.tag = "Untagged";
