@@ -13,8 +13,7 @@ public class Menu : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		// A sleep timeout of -1 keeps the screen from dimming.
-		Screen.sleepTimeout = -1;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		BotonPlay = new GUIStyle(mainSkin.GetStyle("boton_play"));
 	}
 	

@@ -25,7 +25,7 @@ public class MovAcelerometro : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		Screen.sleepTimeout = -1; 
+		Screen.sleepTimeout = SleepTimeout.NeverSleep; 
 	}
 	
 	// Update is called once per frame
