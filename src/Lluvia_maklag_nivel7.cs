@@ -28,7 +28,7 @@ public class Lluvia_maklag_nivel7 : MonoBehaviour {
 			// object.
 			Destroy (this.gameObject);
 			gameObject.tag="Untagged";//Asigna el tag Untagged a la Lluvia
-			transform.gameObject.renderer.enabled=false;// hace que la lluvia desaparezca
+			gameObject.renderer.enabled=false;// hace que la lluvia desaparezca
 		}
 	}
 }
