@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Job 35: the ball prototype. On the 800 x 1200 screen its buttons are 66.7 wide and 150 high.
+// The ball prototype. On the 800 x 1200 screen its buttons are 66.7 wide and 150 high.
 public class BallTests : Level
 {
 	[Fact]

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs 21 to 29: the Maklag creatures, the guard, the electric Maklag, the gravity trap and the fans.
+// The Maklag creatures, the guard, the electric Maklag, the gravity trap and the fans.
 public class EnemyTests : Level
 {
 	[Fact]

@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using Xunit;
 
-// Jobs 1 to 8: menus, level select, quit, sound and pause. The screen is 800 x 1200, so the menus' scale is 1.
+// Menus, level select, quit, sound and pause. The screen is 800 x 1200, so the menus' scale is 1.
 public class MenuTests : Level
 {
 	[Fact]

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs 13 to 20 and 34: bridges, platforms, the wind and the button's light.
+// Bridges, platforms, the wind and the button's light.
 public class PlatformTests : Level
 {
 	[Fact]

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs 9 to 12: Eolo's flight, G88's walks and the level end.
+// Eolo's flight, G88's walks and the level end.
 public class RobotTests : Level
 {
 	[Fact]

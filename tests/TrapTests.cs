@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs 30 to 33: mines, missiles, larvae and the level 7 rain.
+// Mines, missiles, larvae and the level 7 rain.
 public class TrapTests : Level
 {
 	[Fact]
